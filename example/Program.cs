@@ -47,9 +47,10 @@ public static class Program
             Frame();
             foreach (GameObject item in itemdatabase.d.items.Where(item => item.GetComponentInChildren<Display>() != null))
             {
-                Color face = Texts(item)[0].fontMaterial.GetColor("_FaceColor");
-                Console.WriteLine($"{item.name}: {(item.transform.Find("radio01/DisplayRoot").gameObject.activeSelf ? "shown" : "hidden")} "
-                    + string.Join(" ", Texts(item).Select(text => $"[{text.text}]"))
+                TextMeshPro[] texts = Texts(item);
+                Color face = texts[0].fontMaterial.GetColor("_FaceColor");
+                Console.WriteLine($"{item.name}: {(DisplayRoot(item).activeSelf ? "shown" : "hidden")} "
+                    + string.Join(" ", texts.Select(text => $"[{text.text}]"))
                     + $" colour {face.r:F2} {face.g:F2} {face.b:F2} {face.a:F2}");
             }
         }
@@ -101,10 +102,15 @@ public static class Program
         }
     }
 
+    public static GameObject DisplayRoot(GameObject item)
+    {
+        return item.transform.Find("radio01/DisplayRoot").gameObject;
+    }
+
     // The six texts in the order that the display creates them.
     public static TextMeshPro[] Texts(GameObject item)
     {
-        return item.transform.Find("radio01/DisplayRoot").gameObject.GetComponentsInChildren<TextMeshPro>();
+        return DisplayRoot(item).GetComponentsInChildren<TextMeshPro>();
     }
 
     // Sets what one line names, and gives false for a line that it can't read.

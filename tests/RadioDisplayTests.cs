@@ -29,7 +29,7 @@ public class RadioDisplayTests
 
     private static bool Shown(int radio)
     {
-        return itemdatabase.d.items[radio - 1].transform.Find("radio01/DisplayRoot").gameObject.activeSelf;
+        return Program.DisplayRoot(itemdatabase.d.items[radio - 1]).activeSelf;
     }
 
     [Fact]
