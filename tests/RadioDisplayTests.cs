@@ -20,16 +20,17 @@ public class RadioDisplayTests
         Program.StartDisplays();
     }
 
-    private string[] Frame(string line, int radio = 1)
+    // Runs one frame after the line, and gives radio 1's texts.
+    private string[] Frame(string line)
     {
         Assert.True(Program.Apply(mod, line));
         Program.Frame();
-        return Program.Texts(itemdatabase.d.items[radio - 1]).Select(text => text.text).ToArray();
+        return Program.Texts(itemdatabase.d.items[0]).Select(text => text.text).ToArray();
     }
 
-    private static bool Shown(int radio)
+    private static bool Shown()
     {
-        return Program.DisplayRoot(itemdatabase.d.items[radio - 1]).activeSelf;
+        return Program.DisplayRoot(itemdatabase.d.items[0]).activeSelf;
     }
 
     [Fact]
@@ -109,8 +110,8 @@ public class RadioDisplayTests
     public void PowerHidesAndShowsTheDisplay()
     {
         Frame("radio 1 off fm 94.1 0.5 Run");
-        Assert.False(Shown(1));
+        Assert.False(Shown());
         Frame("radio 1 on fm 94.1 0.5 Run");
-        Assert.True(Shown(1));
+        Assert.True(Shown());
     }
 }
