@@ -458,9 +458,10 @@ namespace InformativeRadio
 
                 // v is scaled to a 0 to 10 reading. For example, 0.5 gives 5.0, which prints as
                 // "VOLUME: 5" with a padding space, and 1.0 gives 10.0, which prints as
-                // "VOLUME:10". The space lines up single digits with 10.
+                // "VOLUME:10". The space lines up single digits with 10, so every reading that
+                // rounds to 10 goes without it.
                 float volume = ThisRadioScript.v * 10.0f;
-                DisplayVolume.text = $"VOLUME:{(volume > 9.9f ? "" : " ")}{volume:F0}";
+                DisplayVolume.text = $"VOLUME:{(volume >= 9.5f ? "" : " ")}{volume:F0}";
 
                 // Colours are reapplied to all six texts every frame, so slider changes in Config
                 // reach every radio on the next frame.
