@@ -404,15 +404,15 @@ namespace InformativeRadio
                 // The label and number format follow amfm directly. When amfm is false the display
                 // shows FM, MHz and one decimal. When it is true the display shows AM, kHz and no
                 // decimals.
-                bool isAM = !ThisRadioScript.amfm;
+                bool isFM = !ThisRadioScript.amfm;
                 float freq = ThisRadioScript.FR;
                 
-                DisplayAMFM.text = isAM ? "FM" : "AM";
+                DisplayAMFM.text = isFM ? "FM" : "AM";
                 // Pads numbers one digit shorter with a leading space so they line up on the
                 // right. On the one-decimal branch, 94.1 gives " 94.1" and 105.0 gives "105.0". On
                 // the kHz branch, 630 gives " 630" and 1080 gives "1080".
-                DisplayFrequency.text = $"{(freq < (isAM ? 100.0f : 1000.0f) ? " " : "")}{(isAM ? $"{freq:F1}" : $"{freq:F0}")}";
-                DisplayHZ.text = isAM ? "MHz" : "kHz";
+                DisplayFrequency.text = $"{(freq < (isFM ? 100.0f : 1000.0f) ? " " : "")}{(isFM ? $"{freq:F1}" : $"{freq:F0}")}";
+                DisplayHZ.text = isFM ? "MHz" : "kHz";
                 
                 // Both fields are cleared every frame, so a frequency between stations shows only
                 // band, frequency and volume.
