@@ -420,13 +420,13 @@ namespace InformativeRadio
                 DisplaySong.text = "";
                 string station = null;
                 
-                foreach (KeyValuePair<float, string> KeyValuePair in StationFrequencies)
+                foreach (KeyValuePair<float, string> entry in StationFrequencies)
                 {
                     // Mathf.Approximately allows for float rounding in FR. A tuned 94.1 that is
                     // stored slightly off still finds "Rock", while 94.2 finds nothing.
-                    if (Mathf.Approximately(freq, KeyValuePair.Key))
+                    if (Mathf.Approximately(freq, entry.Key))
                     {
-                        station = KeyValuePair.Value;
+                        station = entry.Value;
                         break;
                     }
                 }
