@@ -377,7 +377,7 @@ namespace InformativeRadio
                     // radio model, so fontSize values of 5 to 9 stay small.
                     obj.transform.localScale = new Vector3(0.01f, 0.01f, 0.01f);
                 
-                    textVar = obj.gameObject.AddComponent<TextMeshPro>();
+                    textVar = obj.AddComponent<TextMeshPro>();
                     textVar.text = defaultText;
                     textVar.alignment = TextAlignmentOptions.BottomLeft;
                     textVar.font = refText.font;
