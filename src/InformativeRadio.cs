@@ -465,21 +465,20 @@ namespace InformativeRadio
 
                 // Colours are reapplied to all six texts every frame, so slider changes in Config
                 // reach every radio on the next frame.
-                SetDisplayColors(ref DisplayAMFM);
-                SetDisplayColors(ref DisplayFrequency);
-                SetDisplayColors(ref DisplayHZ);
-                SetDisplayColors(ref DisplaySong);
-                SetDisplayColors(ref DisplayStation);
-                SetDisplayColors(ref DisplayVolume);
+                SetDisplayColors(DisplayAMFM);
+                SetDisplayColors(DisplayFrequency);
+                SetDisplayColors(DisplayHZ);
+                SetDisplayColors(DisplaySong);
+                SetDisplayColors(DisplayStation);
+                SetDisplayColors(DisplayVolume);
             }
 
             /// <summary>
             /// Builds one Color from the static channels and writes it to the face, outline and
             /// glow colours of the text's font material. All three are set to the same value, so
-            /// the text keeps a single uniform colour. The ref parameter is only read, never
-            /// reassigned.
+            /// the text keeps a single uniform colour.
             /// </summary>
-            internal static void SetDisplayColors(ref TextMeshPro display)
+            internal static void SetDisplayColors(TextMeshPro display)
             {
                 Color textColor = new Color(TextR, TextG, TextB, TextA);
                 display.fontMaterial.SetColor("_FaceColor", textColor);
